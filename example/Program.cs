@@ -1,5 +1,5 @@
-// The start: it does the game's part. It loads a save whose names broke, creates the mod as the game
-// does, shows its settings window, then prints every faction's and pawn's name.
+// The start: it does the game's part. It creates the mod as the game does, loads a save whose names
+// broke, shows the mod's settings window, then prints every faction's and pawn's name.
 using System;
 using System.Linq;
 using ErrNameFixer;
@@ -7,6 +7,13 @@ using RimWorld;
 using UnityEngine;
 using Verse;
 
+ErrNameFixerMod mod = new(new ModContentPack());
+Console.WriteLine(mod.SettingsCategory());
+// Given "menu", the window is first drawn from the main menu, with no game loaded.
+if (args.Length > 0)
+{
+    mod.DoSettingsWindowContents(new Rect());
+}
 // The name maker's first name is taken, so the validator has to pass over it.
 FactionDef def = new() { factionNameMaker = new() { names = { "Iron Pact", "Red Dawn", "Salt League" } } };
 Find.FactionManager = new()
@@ -25,8 +32,6 @@ Find.Maps = [new() { mapPawns = { AllPawns = { colonist, new() { Name = "Errol F
 Find.WorldPawns = new() { AllPawnsAlive = { colonist, new() { Name = "ERR Wanderer" } } };
 PawnBioAndNameGenerator.Names = new(["Mara Vell", "Tobin Ash"]);
 
-ErrNameFixerMod mod = new(new ModContentPack());
-Console.WriteLine(mod.SettingsCategory());
 mod.DoSettingsWindowContents(new Rect());
 Console.WriteLine("Factions: " + string.Join(", ", Find.FactionManager.AllFactions.Select(f => f.Name)));
 var pawns = Find.Maps.SelectMany(m => m.mapPawns.AllPawns).Union(Find.WorldPawns.AllPawnsAlive);

@@ -48,6 +48,11 @@ namespace ErrNameFixer
 
         private void RunTheFix()
         {
+            // With no game loaded (the window opened from the main menu) there is nothing to fix.
+            if (Find.FactionManager == null)
+            {
+                return;
+            }
             int factionCount = 0;
             int pawnCount = 0;
 

@@ -31,7 +31,6 @@ namespace Verse
         public virtual string SettingsCategory() => null;
     }
 
-    // Draws on the console.
     public class Listing_Standard
     {
         public void Begin(Rect rect) { }
@@ -78,7 +77,6 @@ namespace Verse
 
     public static class NameGenerator
     {
-        // The further arguments steer the game's grammar, which has no stand-in.
         public static string GenerateName(RulePackDef pack, Predicate<string> validator, params object[] unused) => pack.names.Find(validator);
     }
 
@@ -117,7 +115,6 @@ namespace RimWorld
 
     public static class PawnBioAndNameGenerator
     {
-        // The names to give, in order.
         public static Queue<string> Names = new Queue<string>();
 
         public static string GeneratePawnName(Pawn pawn) => Names.Dequeue();
