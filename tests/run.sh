@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Runs the example as a user would, answering n once and y once, and checks what it prints.
+# Runs the example as a user would, answering n or y, and checks what it prints.
 cd "$(dirname "$0")/.." && dotnet build example -nologo -v q || exit 1
 passed=0
 failed=0
