@@ -70,7 +70,7 @@ namespace ErrNameFixer
                     // The uniqueness check reads the live faction list, so names already given
                     // earlier in this loop count as taken and two repaired factions cannot end up
                     // with the same new name.
-                    faction.Name = NameGenerator.GenerateName(rulePackDef, (string name) => !Find.FactionManager.AllFactions.Any((Faction f) => f.Name == name), false, null, null, null);
+                    faction.Name = NameGenerator.GenerateName(rulePackDef, name => !Find.FactionManager.AllFactions.Any(f => f.Name == name), false, null, null, null);
                     factionCount++;
                 }
             }
